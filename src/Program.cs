@@ -1,0 +1,29 @@
+namespace ToggleMouseButtonSwapping
+{
+    public class Program
+    {
+        /// <summary>
+        /// GetSystemMetrics is never called in this program.
+        /// </summary>
+        public const int SM_SWAPBUTTON = 23;  //constant for GetSystemMetrics
+
+        //set Mouse button swapping (0 ==> LB is left (primary) button, !0 ==> RB is left (primary) button)
+        //returns: !0 if the buttons were swapped before
+        //         0  if the buttons were not swapped before
+        [System.Runtime.InteropServices.DllImport("user32.dll", SetLastError = false)]
+        public static extern int SwapMouseButton(int bSwap);
+
+        //check Mouse button swapping (with SM_SWAPBUTTON)
+        //returns: 0  primary mouse button is on the left side
+        //returns: !0 primary mouse button is on the right side
+        [System.Runtime.InteropServices.DllImport("user32.dll", SetLastError = false)]
+        public static extern int GetSystemMetrics(int nIndex);
+
+        private static void Main(string[] args)
+        {
+            // The previous swap state returned here is discarded, so the call has the same effect
+            // whether or not the buttons were swapped; 0 makes the left button primary.
+            _ = SwapMouseButton(0);
+        }
+    }
+}
