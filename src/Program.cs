@@ -21,9 +21,8 @@ namespace ToggleMouseButtonSwapping
 
         private static void Main(string[] args)
         {
-            // The previous swap state returned here is discarded, so the call has the same effect
-            // whether or not the buttons were swapped; 0 makes the left button primary.
-            _ = SwapMouseButton(0);
+            if (SwapMouseButton(1) != 0)
+                _ = SwapMouseButton(0);
         }
     }
 }
